@@ -993,7 +993,7 @@ namespace VFD_News {
                 // decoded as UTF-8, whatever the variable name says.
                 using (StreamReader sr = new StreamReader(url, System.Text.Encoding.GetEncoding(CharCode))) {
                     sourceCode = sr.ReadToEnd();
-                    sourceCode.Replace("\r\n", "");
+                    sourceCode = sourceCode.Replace("\r\n", "");
                 }
                 return sourceCode;
             }
@@ -1076,10 +1076,10 @@ namespace VFD_News {
                 // &amp; is decoded after &quot; and the others, so "&amp;quot;" ends up as
                 // "&quot;" and is not decoded twice.
                 sourceCode = sourceCode.Replace("&quot;", "\"");
-                sourceCode = sourceCode.Replace("&amp;", "&");
                 sourceCode = sourceCode.Replace("&lt;", "<");
                 sourceCode = sourceCode.Replace("&gt;", ">");
                 sourceCode = sourceCode.Replace("&apos;", "'");
+                sourceCode = sourceCode.Replace("&amp;", "&");
 
                 
 
@@ -2110,7 +2110,7 @@ namespace VFD_News {
                     try {
                         using (StreamReader textReader = new StreamReader(FileNameTextBox.Text, System.Text.Encoding.GetEncoding(CharCode))) {
                             text = textReader.ReadToEnd();
-                            text.Replace("\r\n", "");
+                            text = text.Replace("\r\n", "");
                             InfoTextBox.Text += name + " を読み込みました" + "\r\n";
                         }
 
