@@ -10,8 +10,6 @@ namespace VFD_News.Tests
     /// <summary>One test for each job of JOBS.md, done the way a user does it.</summary>
     public class JobTests
     {
-        static string Hex(byte[] bytes) { return BitConverter.ToString(bytes).Replace("-", ""); }
-
         [Fact]
         public void Start_OpensTheConfiguredPortAndConvertsTheSample()
         {
@@ -78,7 +76,7 @@ namespace VFD_News.Tests
                 byte[] picture = vfd.PictureArray;
                 Assert.Equal(2 * 74, picture.Length);
                 // Pixels go column by column, top first, 8 to a byte with the first as the top bit.
-                Assert.Equal("0490800000000001", Hex(picture.Take(8).ToArray()));
+                Assert.Equal("0490800000000001", Vfd.Hex(picture.Take(8).ToArray()));
                 Assert.Equal(Color.Black.ToArgb(), ((Bitmap)vfd.Form.pictureBox1.Image).GetPixel(0, 0).ToArgb());
 
                 string wrongSize = vfd.Picture("wrong.bmp", 30, 24);
@@ -100,9 +98,9 @@ namespace VFD_News.Tests
         {
             using (var vfd = new Vfd())
             {
-                Assert.Equal("0490000000", Hex(vfd.PictureArray.Take(5).ToArray()));
+                Assert.Equal("0490000000", Vfd.Hex(vfd.PictureArray.Take(5).ToArray()));
                 vfd.Click("InvertButton");
-                Assert.Equal("049FFFFFF", Hex(vfd.PictureArray.Take(5).ToArray()).Remove(3, 1));
+                Assert.Equal("049FFFFFF", Vfd.Hex(vfd.PictureArray.Take(5).ToArray()).Remove(3, 1));
                 Assert.Equal(Color.Black.ToArgb(), ((Bitmap)vfd.Form.pictureBox1.Image).GetPixel(5, 5).ToArgb());
             }
         }
@@ -153,7 +151,7 @@ namespace VFD_News.Tests
                 vfd.Click("SendTextFileButton");
                 Assert.Equal("停止", vfd.Get<Button>("SendTextFileButton").Text);
                 var log = vfd.Log(4);
-                Assert.StartsWith("block 1 sum ok 018B" + Hex(vfd.Form.StrToVfdstr("ニュースAB")) + "FFFF", log[3]);
+                Assert.StartsWith("block 1 sum ok 018B" + Vfd.Hex(vfd.Form.StrToVfdstr("ニュースAB")) + "FFFF", log[3]);
                 Vfd.Until(() => vfd.Get<Button>("SendTextFileButton").Text != "停止");
                 Assert.Equal("テキスト送信", vfd.Get<Button>("SendTextFileButton").Text);
 
@@ -214,7 +212,7 @@ namespace VFD_News.Tests
                 string text = "   ◆Feed   ◆A &lt; B" + new string('　', 11);
                 Assert.Contains(text, vfd.Info);
                 var log = vfd.Log(3);
-                Assert.StartsWith("block 1 sum ok 018B" + Hex(vfd.Form.StrToVfdstr(text)), log.Last());
+                Assert.StartsWith("block 1 sum ok 018B" + Vfd.Hex(vfd.Form.StrToVfdstr(text)), log.Last());
             }
         }
 
@@ -237,8 +235,8 @@ namespace VFD_News.Tests
                 vfd.Click("CyclicButton");
                 Assert.Equal("RSS表示", vfd.Get<Button>("CyclicButton").Text);
                 Assert.False(vfd.Get<System.Windows.Forms.Timer>("RSS_Timer").Enabled);
-                string feed = "018B" + Hex(vfd.Form.StrToVfdstr("   ◆Feed   ◆A &lt; B" + new string('　', 11)));
-                string memo = "018B" + Hex(vfd.Form.StrToVfdstr("MEMO")) + "FF";
+                string feed = "018B" + Vfd.Hex(vfd.Form.StrToVfdstr("   ◆Feed   ◆A &lt; B" + new string('　', 11)));
+                string memo = "018B" + Vfd.Hex(vfd.Form.StrToVfdstr("MEMO")) + "FF";
                 Assert.StartsWith("block 1 sum ok " + feed, blocks[0]);
                 Assert.StartsWith("block 1 sum ok " + memo, blocks[1]);
                 Assert.Equal(blocks[0], blocks[2]);

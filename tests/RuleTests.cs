@@ -9,8 +9,6 @@ namespace VFD_News.Tests
     /// <summary>The rules, branches and error paths that the jobs rest on.</summary>
     public class RuleTests
     {
-        static string Hex(byte[] bytes) { return BitConverter.ToString(bytes).Replace("-", ""); }
-
         [Theory]
         [InlineData("A", "8140")]                         // ASCII
         [InlineData("ｱ", "9152")]                          // half-width kana
@@ -22,7 +20,7 @@ namespace VFD_News.Tests
         {
             using (var vfd = new Vfd())
             {
-                Assert.Equal(codes, Hex(vfd.Form.StrToVfdstr(text)));
+                Assert.Equal(codes, Vfd.Hex(vfd.Form.StrToVfdstr(text)));
             }
         }
 
@@ -101,7 +99,7 @@ namespace VFD_News.Tests
                 string path = vfd.Picture("p.bmp", 32, 16, 0, 0);
                 byte[] picture = (byte[])vfd.Call("FormationOfTwoValues", 127, path, false);
                 Assert.Equal(2 * (2 + 32), picture.Length);
-                Assert.Equal("029080", Hex(picture.Take(3).ToArray()));
+                Assert.Equal("029080", Vfd.Hex(picture.Take(3).ToArray()));
             }
         }
 

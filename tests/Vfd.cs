@@ -61,6 +61,8 @@ namespace VFD_News.Tests
             return File.Exists(path) ? File.ReadAllLines(path) : new string[0];
         }
 
+        public static string Hex(byte[] bytes) { return BitConverter.ToString(bytes).Replace("-", ""); }
+
         /// <summary>Pumps the window messages until the condition holds, 10 s at most.</summary>
         public static void Until(Func<bool> condition)
         {
