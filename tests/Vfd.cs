@@ -46,7 +46,6 @@ namespace VFD_News.Tests
         }
 
         public T Get<T>(string name) { return (T)typeof(Form1).GetField(name, All).GetValue(Form); }
-        public void Set(string name, object value) { typeof(Form1).GetField(name, All).SetValue(Form, value); }
         public object Call(string name, params object[] args) { return typeof(Form1).GetMethod(name, All).Invoke(Form, args); }
         public void Click(string name) { Get<object>(name).GetType().GetMethod("PerformClick").Invoke(Get<object>(name), null); }
         public string Info { get { return Get<TextBox>("InfoTextBox").Text; } }
