@@ -987,22 +987,22 @@ namespace VFD_News {
             System.Text.Encoding sjisEnc = System.Text.Encoding.GetEncoding("UTF-8");
             string sourceCode = "";
 
-            //ローカルファイルの場合
-            if (System.IO.Path.GetExtension(url.ToLower()) == ".txt") {
-                // A .txt path is read with the user-selected CharCode. Web responses are always
-                // decoded as UTF-8, whatever the variable name says.
-                using (StreamReader sr = new StreamReader(url, System.Text.Encoding.GetEncoding(CharCode))) {
-                    sourceCode = sr.ReadToEnd();
-                    sourceCode = sourceCode.Replace("\r\n", "");
-                }
-                return sourceCode;
-            }
-
-
-            //HTMLからの場合
             try {
-                // Local .txt paths are handled above without this try block, so a missing or
-                // unreadable file throws to the caller instead of showing the URL error.
+                //ローカルファイルの場合
+                if (System.IO.Path.GetExtension(url.ToLower()) == ".txt") {
+                    // A .txt path is read with the user-selected CharCode. Web responses are always
+                    // decoded as UTF-8, whatever the variable name says.
+                    using (StreamReader textReader = new StreamReader(url, System.Text.Encoding.GetEncoding(CharCode))) {
+                        sourceCode = textReader.ReadToEnd();
+                        sourceCode = sourceCode.Replace("\r\n", "");
+                    }
+                    return sourceCode;
+                }
+
+
+                //HTMLからの場合
+                // A missing or unreadable .txt file ends in the same catch as a URL that fails,
+                // which shows its path.
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 System.Net.WebRequest rss = System.Net.WebRequest.Create(url);
 
@@ -1150,6 +1150,8 @@ namespace VFD_News {
                         try {
                             port = new SerialPort(com_port, com_bps, Parity.None, 8, StopBits.One);
                             port.DataReceived += new SerialDataReceivedEventHandler(SerialPort_DataReceived);
+                            port.ReadTimeout = 500;
+                            port.WriteTimeout = 500;
                             port.Open();
                             port.DtrEnable = true;
                             port.RtsEnable = true;
@@ -1220,7 +1222,7 @@ namespace VFD_News {
                 e.RowIndex + 1 != dataGridView1.RowCount &&
                 isCyclicMode == false) {
 
-                String text = GetWebData(dataGridView1[2, e.RowIndex].Value.ToString());
+                String text = GetWebData(Convert.ToString(dataGridView1[2, e.RowIndex].Value));
 
                 //取得したデータをInfoTextBoxに追加する
                 InfoTextBox.Text += text;
@@ -1288,7 +1290,7 @@ namespace VFD_News {
                     // match DataGridViewDataLoad.
                     for (i = 0; i < dataGridView1.RowCount - 1; i++) {
 
-                        sw.WriteLine(dataGridView1[0, i].Value.ToString());
+                        sw.WriteLine(Convert.ToString(dataGridView1[0, i].Value));
                         if (dataGridView1[1, i].Value == null) {
                             sw.WriteLine("");
                         }
@@ -1480,7 +1482,11 @@ namespace VFD_News {
 
                     EndBmpUnsafeAccess();
                     pictureBox1.Image = ImBackup;
-                    PictureArray = FormationOfTwoValues(127, "", false);
+                    // Only a picture from a file has a previous one to go back to; with no file the
+                    // backup is this same picture, and checking it again would never end.
+                    if (bFileSelected) {
+                        PictureArray = FormationOfTwoValues(127, "", false);
+                    }
                     return PictureArray;
                 }
 
@@ -1860,7 +1866,8 @@ namespace VFD_News {
                                     send_mess_2(AppendSpeedControl(this.StrToVfdstr((string)WebDataList[i]), spd), 4);
                                 }
 
-                                // Polls the status every 300 ms with command 0x1C.
+                                // Polls the status every 300 ms with command 0x1C, reading rx
+                                // only after the reply has had that time to arrive.
                                 // SerialPort_DataReceived stores the reply's status byte in rx,
                                 // and 0xC2 means the previous text is still scrolling. The stop
                                 // flag is checked on every poll so a stop takes effect within
@@ -1871,8 +1878,8 @@ namespace VFD_News {
                                         return;
                                     }
 
-                                    Thread.Sleep(300);
                                     SendCommand(0x1C, 0x00);
+                                    Thread.Sleep(300);
                                 } while (rx == 0xC2);
                                 //ステータスが0xC2の間は表示中として待つ
                             }
@@ -1916,10 +1923,10 @@ namespace VFD_News {
                 WebDataList.Clear();
                 for (i = 0; i < dataGridView1.RowCount - 1; i++) {
                     // The checkbox value may be a bool or the "1"/"0" strings set in the designer,
-                    // so both text forms are accepted.
-                    string chk = dataGridView1[0, i].Value.ToString();
+                    // so both text forms are accepted. A box never set is empty and counts as off.
+                    string chk = Convert.ToString(dataGridView1[0, i].Value);
                     if (chk == "True" || chk == "1") {
-                        Str1 = GetWebData(dataGridView1[2, i].Value.ToString());
+                        Str1 = GetWebData(Convert.ToString(dataGridView1[2, i].Value));
 
                         if (Str1.Length > 2000) {
                             lenFull = 0;
@@ -2021,17 +2028,18 @@ namespace VFD_News {
                     int lenFull = 0, lenTempStr = 0;
 
                     String SRss;
+                    String RestStr = text;   // 分割で削っていく作業用（ループ表示で次回も全文を送るため）
 
                     lenFull = text.Length;
                     do {
-                        if (text.Length > 2000) {
-                            SRss = text.Substring(0, 2000);
+                        if (RestStr.Length > 2000) {
+                            SRss = RestStr.Substring(0, 2000);
                             LineS.Add(SRss);
-                            text = text.Remove(0, 2000);
+                            RestStr = RestStr.Remove(0, 2000);
                             lenTempStr += SRss.Length;
                         } else {
-                            LineS.Add(text);
-                            lenTempStr += text.Length;
+                            LineS.Add(RestStr);
+                            lenTempStr += RestStr.Length;
                         }
                     } while (lenTempStr < lenFull);
 
@@ -2051,14 +2059,13 @@ namespace VFD_News {
                                 return;
                             }
 
-                            Thread.Sleep(300);
                             SendCommand(0x1C, 0x00);
+                            Thread.Sleep(300);
                         } while (rx == 0xC2);
                     }
                 } else {
-                    SendCommand(0x14, 0x00);
                     // In file loop mode it waits for the previous scroll to finish before each
-                    // resend. A one-off send just waits 200 ms after the clear.
+                    // clear and resend. A one-off send just waits 200 ms after the clear.
                     if (IsTextLoopcheckBox.Checked && FromFileReadFlag) {
                         do {
                             if (StopTextOutFlag) {
@@ -2067,11 +2074,13 @@ namespace VFD_News {
                                 return;
                             }
 
-                            Thread.Sleep(300);
                             SendCommand(0x1C, 0x00);
+                            Thread.Sleep(300);
                         } while (rx == 0xC2);
+                        SendCommand(0x14, 0x00);
                         send_mess(AppendSpeedControl(StrToVfdstr(text), spd));
                     }else {
+                        SendCommand(0x14, 0x00);
                         if (StopTextOutFlag) {
                             FromFileReadFlag = false;
                             isTextOutMode = false;
@@ -2194,9 +2203,10 @@ namespace VFD_News {
             // FormationOfTwoValues when it equals the block size.
             pictureBox1.Image = new Bitmap(IsaiValWidth, pictureBox1.Size.Height);
             System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(pictureBox1.Image);
-            g.FillRectangle(new SolidBrush(Color.White), 0, 0, pictureBox1.Size.Width, pictureBox1.Size.Height);
+            g.FillRectangle(Brushes.White, 0, 0, pictureBox1.Size.Width, pictureBox1.Size.Height);
             // The baseline value, from -50 to 50, moves the text vertically inside the block.
-            g.DrawString(textBox1.Text, UserFont, new SolidBrush(Color.Black), 0, (int)BaseLine_numericUpDown.Value);
+            g.DrawString(textBox1.Text, UserFont, Brushes.Black, 0, (int)BaseLine_numericUpDown.Value);
+            g.Dispose();
 
 
             PictureArray = FormationOfTwoValues(127, "", false);

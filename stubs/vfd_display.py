@@ -3,13 +3,15 @@
 
 It is not the device: it opens a pseudo-terminal, links the terminal's name to the path given
 on its command line (the port VFD News opens), and logs each frame that arrives there, one line
-a frame. A status request (command 0x1C) is answered with a 7-byte status reply, status 0xC0.
+a frame. A status request (command 0x1C) is answered with a 7-byte status reply: status 0xC2
+(still showing) for a second after a block arrived, else 0xC0.
 
 usage: vfd_display.py PORT_PATH LOG_PATH
 """
-import os, pty, select, signal, sys, tty
+import os, pty, select, signal, sys, time, tty
 
-STATUS = 0xC0
+SHOWING = 1.0  # seconds a block keeps the display busy
+busy_until = 0.0
 
 
 def checks(frame):
@@ -19,6 +21,7 @@ def checks(frame):
 
 def log_frames(buf, log, master):
     """Logs every whole frame at the front of buf and returns what is left."""
+    global busy_until
     while len(buf) >= 2:
         size = 7 if buf[1] == 0 else 262
         if buf[0] != 0 or (len(buf) >= size and buf[size - 1] != 0xEF):
@@ -32,8 +35,10 @@ def log_frames(buf, log, master):
         if size == 7:
             log.write("cmd %02X %02X sum %s\n" % (frame[2], frame[3], sum_ok))
             if frame[2] == 0x1C:
-                os.write(master, bytes([0, 0, STATUS, 0, 0, STATUS, 0xEF]))
+                status = 0xC2 if time.monotonic() < busy_until else 0xC0
+                os.write(master, bytes([0, 0, status, 0, 0, status, 0xEF]))
         else:
+            busy_until = time.monotonic() + SHOWING
             log.write("block %d sum %s %s\n" % (frame[1], sum_ok, frame[3:259].hex().upper()))
     log.flush()
     return buf

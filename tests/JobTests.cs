@@ -170,7 +170,8 @@ namespace VFD_News.Tests
             using (var vfd = new Vfd("19200", "GP1048", "-5383962", "   ◆", "15", "True"))
             {
                 vfd.Get<DataGridView>("dataGridView1").Rows.Add(false, "site", "http://127.0.0.1:1/feed", "取得");
-                vfd.Click("ExitButton");
+                vfd.TypeRow("typed");
+                Vfd.Answer(() => vfd.Click("ExitButton"));
                 Assert.True(vfd.Form.IsDisposed);
                 Assert.Equal(new[] { "cmd 14 00 sum ok" }, vfd.Log(1));
                 Assert.Equal("GP1048", File.ReadAllLines(Path.Combine(vfd.Dir, "Setting.dat"))[2]);
@@ -178,6 +179,7 @@ namespace VFD_News.Tests
                 vfd.Start();
                 var rows = vfd.Get<DataGridView>("dataGridView1");
                 Assert.Equal(new object[] { false, "site", "http://127.0.0.1:1/feed" }, new[] { rows[0, 0].Value, rows[1, 0].Value, rows[2, 0].Value });
+                Assert.Equal("typed", rows[1, 1].Value);
                 Assert.Equal("GP1048", vfd.Get<string>("VFDtype"));
                 // Mono skips FormClosed on Application.Exit; closing the window raises it.
                 var port = vfd.Get<System.IO.Ports.SerialPort>("port");
@@ -213,6 +215,10 @@ namespace VFD_News.Tests
                 Assert.Contains(text, vfd.Info);
                 var log = vfd.Log(3);
                 Assert.StartsWith("block 1 sum ok 018B" + Vfd.Hex(vfd.Form.StrToVfdstr(text)), log.Last());
+
+                grid.Rows.Add(true, "gone", Path.Combine(vfd.Dir, "gone.txt"), "取得");
+                Vfd.Answer(() => vfd.Call("DataGridView1_CellContentClick", grid, new DataGridViewCellEventArgs(3, 2)), Vfd.Press("OK"));
+                Assert.Contains("gone.txt", Vfd.Said);
             }
         }
 
@@ -226,12 +232,15 @@ namespace VFD_News.Tests
                 File.WriteAllText(file, "MEMO", System.Text.Encoding.GetEncoding("Shift_JIS"));
                 grid.Rows.Add(true, "feed", Vfd.Feed(Rss), "取得");
                 grid.Rows.Add(true, "memo", file, "取得");
+                grid.Rows.Add(true, "no URL", null, "取得");
                 grid.Rows.Add(false, "off", "http://127.0.0.1:1/off", "取得");
+                vfd.TypeRow("typed, not ticked");
                 vfd.Get<NumericUpDown>("RSSTimer_numericUpDown").Value = 2;
-                vfd.Click("CyclicButton");
+                Vfd.Answer(() => vfd.Click("CyclicButton"), Vfd.Press("OK"));
+                Assert.Contains("指定URLに接続できませんでした", Vfd.Said);
                 Assert.Equal("タイマー停止", vfd.Get<Button>("CyclicButton").Text);
                 Assert.Equal(120000, vfd.Get<System.Windows.Forms.Timer>("RSS_Timer").Interval);
-                var blocks = vfd.Log(12).Where(l => l.StartsWith("block")).ToList();
+                var blocks = vfd.Log(16).Where(l => l.StartsWith("block")).ToList();
                 vfd.Click("CyclicButton");
                 Assert.Equal("RSS表示", vfd.Get<Button>("CyclicButton").Text);
                 Assert.False(vfd.Get<System.Windows.Forms.Timer>("RSS_Timer").Enabled);
@@ -239,7 +248,7 @@ namespace VFD_News.Tests
                 string memo = "018B" + Vfd.Hex(vfd.Form.StrToVfdstr("MEMO")) + "FF";
                 Assert.StartsWith("block 1 sum ok " + feed, blocks[0]);
                 Assert.StartsWith("block 1 sum ok " + memo, blocks[1]);
-                Assert.Equal(blocks[0], blocks[2]);
+                Assert.Equal(blocks[0], blocks[3]);
             }
         }
 

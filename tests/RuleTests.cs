@@ -61,13 +61,19 @@ namespace VFD_News.Tests
         {
             using (var vfd = new Vfd())
             {
+                vfd.PassReplies();
                 vfd.Get<TextBox>("textBox1").Text = new string('A', 2100);
                 vfd.Click("SendButton");
-                var log = vfd.Log(22);
-                // 2000 chars make 4002 bytes, 16 blocks; a status request; then the last 100.
+                Vfd.Until(() => !vfd.Get<bool>("isTextOutMode"));
+                var log = vfd.Log(0).ToList();
+                // 2000 chars make 4002 bytes, 16 blocks; status requests for as long as the display
+                // answers that it is still showing them (a second); then the last 100.
                 Assert.Equal(new[] { "cmd 29 00 sum ok", "cmd 04 10 sum ok" }, log.Take(2));
-                Assert.Equal(new[] { "cmd 1C 00 sum ok", "cmd 29 00 sum ok", "cmd 04 01 sum ok" }, log.Skip(18).Take(3));
-                Assert.Equal(22, log.Length);
+                int next = log.IndexOf("cmd 29 00 sum ok", 18);
+                Assert.InRange(next - 18, 3, 6);
+                Assert.All(log.GetRange(18, next - 18), l => Assert.Equal("cmd 1C 00 sum ok", l));
+                Assert.Equal("cmd 04 01 sum ok", log[next + 1]);
+                Assert.Equal(17, log.Count(l => l.StartsWith("block")));
             }
         }
 
@@ -81,12 +87,21 @@ namespace VFD_News.Tests
                 vfd.Get<TextBox>("FileNameTextBox").Text = file;
                 vfd.Get<CheckBox>("IsTextLoopcheckBox").Checked = true;
                 vfd.Click("SendTextFileButton");
-                Assert.True(vfd.Log(12).Count(l => l.StartsWith("block")) >= 2);
+                var log = vfd.Log(12).ToList();
+                Assert.True(log.Count(l => l.StartsWith("block")) >= 2);
+                // Each repetition waits for the display, then clears: the text just sent is not wiped.
+                int shown = log.FindIndex(l => l.StartsWith("block"));
+                Assert.Equal(new[] { "cmd 1C 00 sum ok", "cmd 14 00 sum ok", "cmd 29 00 sum ok" }, log.Skip(shown + 1).Take(3));
                 vfd.Click("SendTextFileButton");
                 Vfd.Until(() => vfd.Get<Button>("SendTextFileButton").Text != "停止");
                 int sent = vfd.Log(0).Length;
                 Assert.Equal(sent, vfd.Log(sent + 1).Length);
                 Assert.True(vfd.Get<Button>("SendButton").Enabled);
+
+                // A file over 2000 chars is sent whole every time, 16 blocks and then 1.
+                File.WriteAllText(file, new string('A', 2000) + "LOOP");
+                vfd.Click("SendTextFileButton");
+                Assert.True(vfd.Log(sent + 23 + 2).Count(l => l == "cmd 04 10 sum ok") >= 2);
             }
         }
 

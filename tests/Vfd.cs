@@ -60,6 +60,37 @@ namespace VFD_News.Tests
             return File.Exists(path) ? File.ReadAllLines(path) : new string[0];
         }
 
+        /// <summary>
+        /// Hands each status reply to Form1 as SerialPort.DataReceived would; Mono never raises it.
+        /// Ends when the port closes.
+        /// </summary>
+        public void PassReplies()
+        {
+            var port = Get<System.IO.Ports.SerialPort>("port");
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        if (port.BytesToRead >= 7) Call("SerialPort_DataReceived", port, null);
+                        Thread.Sleep(10);
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>Types a site name into the list's new row; under Mono its box stays unset.</summary>
+        public void TypeRow(string name)
+        {
+            var grid = Get<DataGridView>("dataGridView1");
+            grid.CurrentCell = grid[1, grid.RowCount - 1];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = name;
+            grid.EndEdit();
+        }
+
         public static string Hex(byte[] bytes) { return BitConverter.ToString(bytes).Replace("-", ""); }
 
         /// <summary>Pumps the window messages until the condition holds, 10 s at most.</summary>
@@ -74,7 +105,7 @@ namespace VFD_News.Tests
 
         /// <summary>
         /// Runs open while a timer hands each modal window that it shows, in turn, to the next
-        /// step.
+        /// step. A window beyond the steps is closed, and fails the call.
         /// </summary>
         public static void Answer(Action open, params Action<Form>[] steps)
         {
@@ -83,9 +114,10 @@ namespace VFD_News.Tests
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !done.Contains(f));
-                if (dialog == null || done.Count == steps.Length) return;
+                if (dialog == null) return;
                 done.Add(dialog);
-                steps[done.Count - 1](dialog);
+                if (done.Count > steps.Length) dialog.Close();
+                else steps[done.Count - 1](dialog);
             };
             timer.Start();
             open();
