@@ -24,7 +24,7 @@ namespace VFD_News {
         private volatile bool isCyclicMode;        // RSSタイマー動作中はtrue;
         private volatile bool StopCyclicFlag;      // RSS送信停止要求中はtrue
         private ThreadStart worker = null;
-        private Thread t = null;
+        private Thread cyclicThread = null;
         private int spd = 1;
 
         public enum esc_code {
@@ -143,7 +143,7 @@ namespace VFD_News {
             UI_Control_Language();
 
             int iResult1;
-            String[] LogtemStr = { "0", "1", "2", "3", "4" };
+            String[] SpeedItemStr = { "0", "1", "2", "3", "4" };
 
             if (SelectLanguage == 1) {
                 english英語EToolStripMenuItem.Checked = true;
@@ -203,7 +203,7 @@ namespace VFD_News {
             // handler is empty.
             pictureBox1.Paint += new PaintEventHandler(pictureBox1_Paint);
 
-            SpeedComboBox.Items.AddRange(LogtemStr);
+            SpeedComboBox.Items.AddRange(SpeedItemStr);
             SpeedComboBox.Text = "1";
 
             InfoTextBox.Text += "VFD Type = " + VFDtype + "\r\n";
@@ -984,14 +984,14 @@ namespace VFD_News {
 
         //RSSまたはテキストファイルから表示文字列を取得する
         private string GetWebData(String url) {
-            System.Text.Encoding sjisEnc = System.Text.Encoding.GetEncoding("UTF-8");
+            System.Text.Encoding utf8Enc = System.Text.Encoding.GetEncoding("UTF-8");
             string sourceCode = "";
 
             try {
                 //ローカルファイルの場合
                 if (System.IO.Path.GetExtension(url.ToLower()) == ".txt") {
                     // A .txt path is read with the user-selected CharCode. Web responses are always
-                    // decoded as UTF-8, whatever the variable name says.
+                    // decoded as UTF-8.
                     using (StreamReader textReader = new StreamReader(url, System.Text.Encoding.GetEncoding(CharCode))) {
                         sourceCode = textReader.ReadToEnd();
                         sourceCode = sourceCode.Replace("\r\n", "");
@@ -1014,34 +1014,34 @@ namespace VFD_News {
                 //受け取ったリソースを読み込む   
 
 
-                StreamReader sr = new StreamReader(strm, sjisEnc);
+                StreamReader sr = new StreamReader(strm, utf8Enc);
                 string str = sr.ReadToEnd();
                 sr.Close();
                 strm.Close();
 
                 //<title>～</title> の内容を連結する
 
-                string rx;
+                string restStr;
                 int si = 0, ei = 0;
-                rx = str;
+                restStr = str;
                 // Collects every <title>…</title> in order, each prefixed with IndexStr. The loop
                 // ends when no further "<title>" is found.
                 do {
-                    si = rx.IndexOf("<title>");
+                    si = restStr.IndexOf("<title>");
 
                     if (si > -1) {
                         if (si == 0) {
-                            rx = rx.Remove(0, 7);
+                            restStr = restStr.Remove(0, 7);
                         }
                         else {
-                            rx = rx.Remove(0, si + 7);
+                            restStr = restStr.Remove(0, si + 7);
                         }
 
-                        ei = rx.IndexOf("</title>");
+                        ei = restStr.IndexOf("</title>");
                         if (ei > -1) {
-                            sourceCode = sourceCode + IndexStr + rx.Substring(0, ei);
+                            sourceCode = sourceCode + IndexStr + restStr.Substring(0, ei);
                         }
-                        rx = rx.Remove(0, ei + 7);
+                        restStr = restStr.Remove(0, ei + 7);
                     }
 
                 } while (si != -1);
@@ -1367,7 +1367,7 @@ namespace VFD_News {
                 StopCyclicFlag = true;
                 do {
                 } while (isCyclicMode);
-                t.Abort();
+                cyclicThread.Abort();
                 RSS_Timer.Enabled = false;
             }
 
@@ -1425,14 +1425,14 @@ namespace VFD_News {
                 BeginBmpUnsafeAccess();
 
                 int firstPixel = 24;
-                // tri is the pixel count of one square block (24*24 = 576 or 16*16 = 256). It
-                // sizes the two header bytes added per block.
-                int tri = 576;
+                // blockPixels is the pixel count of one square block (24*24 = 576 or 16*16 = 256).
+                // It sizes the two header bytes added per block.
+                int blockPixels = 576;
                 switch (VFDtype) {
                     case "GP1022":
                     case "GP1058":
                         firstPixel = 24;
-                        tri = 576;
+                        blockPixels = 576;
                         break;
                     case "GP1041":
                     case "GP1047":
@@ -1440,11 +1440,11 @@ namespace VFD_News {
                     case "GP1049":
                     case "GP1072":
                         firstPixel = 16;
-                        tri = 256;
+                        blockPixels = 256;
                         break;
                     default:
                         firstPixel = 24;
-                        tri = 576;
+                        blockPixels = 576;
                         break;
                 }
 
@@ -1498,7 +1498,7 @@ namespace VFD_News {
                 // in total.
                 byte[] tfile          // 送信データ (8ドットを1バイト化し、ブロックごとに2バイトのヘッダを付加)
                       = new byte[gBmp.Width * gBmp.Height / 8 +  // 8ビット化 = 1バイト
-                                gBmp.Width * gBmp.Height / tri * 2  // ２バイト ついかされる。
+                                gBmp.Width * gBmp.Height / blockPixels * 2  // ２バイト ついかされる。
                         ];
 
                 int rgb_all, i = 0;
@@ -1896,7 +1896,7 @@ namespace VFD_News {
                 }//While
             }
             catch {
-                //スレッドの終了はt.Abort()で行っているので例外はスルー
+                //スレッドの終了はcyclicThread.Abort()で行っているので例外はスルー
             }
 
 
@@ -1967,7 +1967,7 @@ namespace VFD_News {
                 StopCyclicFlag = true;
                 do {
                 } while (isCyclicMode);
-                t.Abort();    //念のためスレッド終了処理送信。
+                cyclicThread.Abort();    //念のためスレッド終了処理送信。
                 StopCyclicFlag = false;
 
                 if (SelectLanguage == 1) {
@@ -1982,7 +1982,7 @@ namespace VFD_News {
             }
             else {
                 worker = new ThreadStart(ThreadCyclic);
-                t = new Thread(worker);  // マルチスレッド
+                cyclicThread = new Thread(worker);  // マルチスレッド
 
                 isCyclicMode = true;
                 if (SelectLanguage == 1) {
@@ -2001,7 +2001,7 @@ namespace VFD_News {
                 RSS_Timer.Interval = (int)(RSSTimer_numericUpDown.Value * 60 * 1000);
                 RSS_Timer.Enabled = true;
                 StopCyclicFlag = false;
-                t.Start();
+                cyclicThread.Start();
                 UI_Control(false);
                 SettingButton.Enabled = false;
                 CyclicButton.Enabled = true;
@@ -2195,13 +2195,13 @@ namespace VFD_News {
             } while (AmariVal != 0);
             HoseiVal--;
 
-            int IsaiValWidth = ScaleLabel.Size.Width + HoseiVal;
-            label5.Text = "最適値=" + IsaiValWidth.ToString() + " 補正 = " + HoseiVal.ToString();
+            int SaitekiValWidth = ScaleLabel.Size.Width + HoseiVal;
+            label5.Text = "最適値=" + SaitekiValWidth.ToString() + " 補正 = " + HoseiVal.ToString();
 
             pictureBox1.BorderStyle = BorderStyle.None;
             // The height is the picture box's current height, which only passes the size check in
             // FormationOfTwoValues when it equals the block size.
-            pictureBox1.Image = new Bitmap(IsaiValWidth, pictureBox1.Size.Height);
+            pictureBox1.Image = new Bitmap(SaitekiValWidth, pictureBox1.Size.Height);
             System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(pictureBox1.Image);
             g.FillRectangle(Brushes.White, 0, 0, pictureBox1.Size.Width, pictureBox1.Size.Height);
             // The baseline value, from -50 to 50, moves the text vertically inside the block.
@@ -2444,7 +2444,7 @@ namespace VFD_News {
         //現在時刻をBCDで送信する
         private void SendTimeButton_Click(object sender, EventArgs e) {
             String TimeStr;
-            long t = 0;
+            long total = 0;
 
 
             DateTime dt = System.DateTime.Now;
@@ -2503,7 +2503,7 @@ namespace VFD_News {
             // The sum is only shown in the log and is not sent.
             int i = 0;
             for (i = 0; i < 7; i++) {
-                t += (data[i]);
+                total += (data[i]);
             }
 
             InfoTextBox.Text = "\r\nrtc_init_time = 0x" + data[0].ToString("X2") + " 0x" +
@@ -2513,7 +2513,7 @@ namespace VFD_News {
                 data[4].ToString("X2") + " 0x" +
                 data[5].ToString("X2") + " 0x" +
                 data[6].ToString("X2") + "\r\nTotal="+
-                t.ToString();
+                total.ToString();
 
             try {
                 if (port.IsOpen) {
