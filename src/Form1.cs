@@ -173,7 +173,7 @@ namespace VFD_News {
                     port.RtsEnable = true;
                     port.DiscardInBuffer();
                     UI_Control(true);
-                    InfoTextBox.Text += "使用ポート " + com_port.ToString() + "  " + com_bps.ToString() + "bps\r\n";
+                    InfoTextBox.Text += "使用ポート " + com_port + "  " + com_bps.ToString() + "bps\r\n";
                 }
                 else {
                     InfoTextBox.Text += "COMポートの設定を行ってください\r\n";
@@ -618,12 +618,10 @@ namespace VFD_News {
                         // 文字列表記である\\0111のような表記の'01'を該当する数値に変換する
                         int hex = CharsToInt(inputStrByte[i + 4], inputStrByte[i + 5]);
 
-                        // The hex value is at most 255, so Byte.Parse on its decimal text always
-                        // succeeds.
-                        escByte[n++] = Byte.Parse(hex.ToString());
+                        escByte[n++] = (byte)hex;
 
                         hex = CharsToInt(inputStrByte[i + 2], inputStrByte[i + 3]);
-                        escByte[n++] = Byte.Parse(hex.ToString());
+                        escByte[n++] = (byte)hex;
 
                         // The token spans 6 bytes and 6 chars. The for loop adds the last 1 to
                         // n_iter.
@@ -773,9 +771,9 @@ namespace VFD_News {
             this.SendCommand(4, (byte)send_rep_num);
 
             for (send_rep_n = 1; send_rep_n < send_rep_num + 1; send_rep_n++) {
-                senddata[0] = (byte)0;
+                senddata[0] = 0;
                 senddata[1] = (byte)send_rep_n;
-                senddata[2] = (byte)0;
+                senddata[2] = 0;
                 vfdstr_len = vfdstr.Length;
                 if (vfdstr_len > 256) {
                     vfdstr_len = 256;
@@ -863,9 +861,9 @@ namespace VFD_News {
             this.SendCommand(control1, (byte)send_rep_num);
 
             for (send_rep_n = 1; send_rep_n < send_rep_num + 1; send_rep_n++) {
-                senddata[0] = (byte)0;
+                senddata[0] = 0;
                 senddata[1] = (byte)send_rep_n;
-                senddata[2] = (byte)0;
+                senddata[2] = 0;
                 vfdstr_len = vfdstr.Length;
                 if (vfdstr_len > 256) {
                     vfdstr_len = 256;
@@ -920,7 +918,7 @@ namespace VFD_News {
             }
             byte[] arrayOut = new byte[arrayIn.Length + 2];
             arrayOut[0] = (byte)speed;
-            arrayOut[1] = (byte)0x8B;
+            arrayOut[1] = 0x8B;
             Array.Copy(arrayIn, 0, arrayOut, 2, arrayIn.Length);
             return arrayOut;
         }
@@ -936,7 +934,7 @@ namespace VFD_News {
             // the two leading and two trailing bytes.
             byte[] caluc_str = new byte[4 + VfdStr.Length];
 
-            caluc_str[0] = (byte)0;
+            caluc_str[0] = 0;
             caluc_str[1] = 0x93;    //表示テンプレート番号
             VfdStr.CopyTo(caluc_str, 2);
             caluc_str[caluc_str.Length - 2] = 255;
@@ -1092,7 +1090,7 @@ namespace VFD_News {
                 MessageBox.Show("指定URLに接続できませんでした\r\n\r\n"+url, "URL エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 // On any failure the caller gets an empty string and the user sees the URL.
-                return sourceCode = "";
+                return "";
             }
         }
 
@@ -1155,7 +1153,7 @@ namespace VFD_News {
                             port.Open();
                             port.DtrEnable = true;
                             port.RtsEnable = true;
-                            InfoTextBox.Text += "COMポートを変更しました " + com_port.ToString() + "  " + com_bps.ToString() + "bps\r\n";
+                            InfoTextBox.Text += "COMポートを変更しました " + com_port + "  " + com_bps.ToString() + "bps\r\n";
                             UI_Control(true);
                         }
                         catch {
@@ -1456,13 +1454,13 @@ namespace VFD_News {
                 if (isInvert) {
                     black = Color.White;
                     white = Color.Black;
-                    WHbit = (byte)0;
-                    BLbit = (byte)1;
+                    WHbit = 0;
+                    BLbit = 1;
                 } else {
                     black = Color.Black;
                     white = Color.White;
-                    WHbit = (byte)1;
-                    BLbit = (byte)0;
+                    WHbit = 1;
+                    BLbit = 0;
                 }
                 if (gBmp.Height != firstPixel || (gBmp.Width % firstPixel != 0)) {
                     String MsgStr1, MsgStr2, MsgStr3, MsgStr4;
@@ -1562,14 +1560,14 @@ namespace VFD_News {
                     for (i = 0; i < wid; ++i) {
 
                         // The first pixel of each group of 8 becomes the most significant bit.
-                        tfile[mass] += pfile[(int)(x + 7)];
-                        tfile[mass] += (byte)(pfile[(int)(x + 6)] * 2);
-                        tfile[mass] += (byte)(pfile[(int)(x + 5)] * 4);
-                        tfile[mass] += (byte)(pfile[(int)(x + 4)] * 8);
-                        tfile[mass] += (byte)(pfile[(int)(x + 3)] * 16);
-                        tfile[mass] += (byte)(pfile[(int)(x + 2)] * 32);
-                        tfile[mass] += (byte)(pfile[(int)(x + 1)] * 64);
-                        tfile[mass] += (byte)(pfile[(int)x] * 128);
+                        tfile[mass] += pfile[x + 7];
+                        tfile[mass] += (byte)(pfile[x + 6] * 2);
+                        tfile[mass] += (byte)(pfile[x + 5] * 4);
+                        tfile[mass] += (byte)(pfile[x + 4] * 8);
+                        tfile[mass] += (byte)(pfile[x + 3] * 16);
+                        tfile[mass] += (byte)(pfile[x + 2] * 32);
+                        tfile[mass] += (byte)(pfile[x + 1] * 64);
+                        tfile[mass] += (byte)(pfile[x] * 128);
                         mass++;
                         x += 8;
                     }
@@ -1614,15 +1612,15 @@ namespace VFD_News {
                 // same order, so both must change together.
                 using (StreamWriter sw = new StreamWriter("Setting.dat")) {
 
-                    sw.WriteLine(com_port.ToString());
+                    sw.WriteLine(com_port);
                     sw.WriteLine(com_bps.ToString());
-                    sw.WriteLine(VFDtype.ToString());
+                    sw.WriteLine(VFDtype);
                     sw.WriteLine(userColor.ToArgb().ToString());
-                    sw.WriteLine(IndexStr.ToString());
+                    sw.WriteLine(IndexStr);
                     sw.WriteLine(RSSTimer_numericUpDown.Value.ToString());
                     sw.WriteLine(IsClrWhenEnd.ToString());
                     sw.WriteLine(SelectLanguage.ToString());
-                    sw.WriteLine(CharCode.ToString());
+                    sw.WriteLine(CharCode);
                     sw.WriteLine(FileNameTextBox.Text);
                     sw.WriteLine(IsTextLoopcheckBox.Checked.ToString());
                     sw.WriteLine(dataGridView1.Columns[0].Width.ToString());
@@ -1830,7 +1828,6 @@ namespace VFD_News {
             // the list lock for a whole pass, so GetAllWebData on the UI thread waits until the
             // pass ends.
             int i = 0;
-            string text = "";
             bool lockTaken = false;
             ArrayList syncList = WebDataList;
             try {
@@ -1854,9 +1851,6 @@ namespace VFD_News {
                                     isCyclicMode = false;
                                     return;
                                 }
-
-                                text = WebDataList[i].ToString();
-                                text.ToCharArray();
 
                                 // The first item is sent with the normal command 4. Later items go
                                 // through send_mess_2 with control 4, which is the same command.
@@ -2403,7 +2397,6 @@ namespace VFD_News {
 
             switch (low) {
                 case 0x30:
-                    b = b;
                     break;
                 case 0x31:
                     b |= 0x01;
@@ -2433,7 +2426,6 @@ namespace VFD_News {
                     b |= 0x09;
                     break;
                 default:
-                    b = b;
                     break;
             }
 
@@ -2534,7 +2526,7 @@ namespace VFD_News {
                 UI_Control(true);
                 SettingButton.Enabled = true;
                 SendTextFileButton.Text = "テキスト送信";
-                CheckIsEndTextout_timer.Enabled = false; ;
+                CheckIsEndTextout_timer.Enabled = false;
             }
         }
         //ファイル名を選択ボタン
